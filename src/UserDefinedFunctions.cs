@@ -15,14 +15,12 @@ namespace Jet.DataManager.Functions
             if (input.IsNull)
                 return SqlString.Null;
 
-            Byte[] newCode = new Byte[100];
-
             // An unknown or unsupported code page number makes GetEncoding throw, so the query
             // calling this function fails instead of returning a value.
             Encoding sourceCode = Encoding.GetEncoding(sourceCodePage);
             Encoding targetCode = Encoding.GetEncoding(targetCodePage);
 
-            newCode = sourceCode.GetBytes(input.ToString());
+            Byte[] newCode = sourceCode.GetBytes(input.ToString());
 
             return new SqlString(targetCode.GetString(newCode));
         }
